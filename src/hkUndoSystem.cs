@@ -1,0 +1,10 @@
+/*
+ * Undo state: DoingUndo is true while an undo runs.
+ */
+namespace LanroRen
+{
+	public class hkUndoSystem
+	{
+		public static bool DoingUndo;
+	}
+}
