@@ -1,5 +1,6 @@
 /*
- * Delivers each message sent with SendMessage to every receiver added, in the order they were added.
+ * Delivers each message sent with SendMessage to every receiver added and not removed, in the order
+ * they were added.
  */
 using System.Collections.Generic;
 
@@ -14,6 +15,11 @@ namespace LanroRen
 		public static void AddReceiver(Callback receiver)
 		{
 			receivers.Add(receiver);
+		}
+
+		public static void RemoveReceiver(Callback receiver)
+		{
+			receivers.Remove(receiver);
 		}
 
 		public static void SendMessage(object sender, string message, object parm1, object parm2, object parm3)

@@ -132,6 +132,7 @@ namespace LanroRen
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			hkMessagePump.RemoveReceiver(new LanroRen.hkMessagePump.Callback(OnMessage));
 			if( disposing && (components != null) )
 			{
 				components.Dispose();
